@@ -1,0 +1,7 @@
+namespace ZenneVan.Helper.Authorize
+{
+    public class AppSettings
+    {
+        public string Secret { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ZenneVan.Models.Data;
+using System.Collections.Generic;
+
+namespace ZenneVan.Models.DTO
+{
+	/// <summary>
+	/// Single-list wrapper; the property name becomes the JSON key.
+	/// </summary>
+	public class ManagementLocationOfflineDTO
+	{
+		public List<ManagementLocationOffline> ManagementLocationOffline { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+namespace ZenneVan.Models.Enums
+{
+    public enum QueryKindEnum
+    {
+        SetTrrigerForCustomer = 1,
+        SetTrrigerForKaAct = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZenneVan.Models.Filter
+{
+    public class DateFilter
+    {
+        public string FromDate { get; set; }
+        public string ToDate { get; set; }
+    }
+}
