@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using ZenneVan.Helper.Authorize;
+using ZenneVan.Services;
 using ZenneVan.Vertioning;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -12,6 +13,8 @@ using Microsoft.AspNetCore.Mvc.Versioning;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.FileProviders;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Options;
 using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 using Microsoft.IdentityModel.Tokens;
@@ -28,12 +31,47 @@ namespace ZenneVan
             Startup.Server = configuration.GetConnectionString("Server");
             Startup.DataBaseName = configuration.GetConnectionString("DataBaseName");
             Startup.CellNumber = configuration.GetConnectionString("CellNumber");
+            Startup.SmtpHost = configuration["Smtp:Host"];
+            Startup.SmtpPort = configuration.GetValue<int>("Smtp:Port");
         }
 
         public IConfiguration Configuration { get; }
         public static string Server;
         public static string DataBaseName;
         public static string CellNumber;
+        /// <summary>
+        /// The mail server DemoService sends through (Smtp:Host and Smtp:Port).
+        /// </summary>
+        public static string SmtpHost;
+        public static int SmtpPort;
+
+        public void ConfigureServices(IServiceCollection services)
+        {
+            CheckAndCreateTabletSettingsXml();
+
+            services.AddCors();
+            services.AddControllers();
+            services.AddAuthentication();
+            services.AddAuthorization();
+            services.Configure<AppSettings>(Configuration.GetSection("AppSettings"));
+            services.AddScoped<IUserService, UserService>();
+
+            services.AddApiVersioning(options =>
+            {
+                options.DefaultApiVersion = new ApiVersion(1, 0);
+                options.AssumeDefaultVersionWhenUnspecified = true;
+                options.ReportApiVersions = true;
+                options.ErrorResponses = new MyErrorResponseProvider();
+            });
+            // Group names are "v1", "v2", ..., the names Configure's Swagger endpoints use.
+            services.AddVersionedApiExplorer(options =>
+            {
+                options.GroupNameFormat = "'v'VVV";
+                options.SubstituteApiVersionInUrl = true;
+            });
+            services.AddTransient<IConfigureOptions<SwaggerGenOptions>, ConfigureSwaggerOptions>();
+            services.AddSwaggerGen(options => options.OperationFilter<SwaggerDefaultValues>());
+        }
 
         /// <summary>
         /// The default file is written only when none exists, so an edited file is never

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using ZenneVan.Helper;
 using ZenneVan.Helper.Authorize;
@@ -17,6 +18,29 @@ namespace ZenneVan.Controllers
         public TabletController(IUserService userService)
         {
             _userService = userService;
+        }
+
+        /// <summary>
+        /// Login: Result holds the user and the token the other actions need; Status is false,
+        /// with Authenticate's message, when the user, the password or the device is refused.
+        /// </summary>
+        [HttpPost]
+        [Route("authenticate")]
+        public async Task<IActionResult> Authenticate([FromBody] AuthenticateRequest model)
+        {
+            var ResultModel = new ResultModel<AuthenticateResponse>();
+            try
+            {
+                ResultModel.Result = await _userService.Authenticate(model, ResultModel);
+                ResultModel.Status = ResultModel.Result != null;
+                return Ok(ResultModel);
+            }
+            catch (Exception ex)
+            {
+                ResultModel.Error = ToolBox.DetailedException(ex);
+                ResultModel.setErrorServer();
+                return Ok(ResultModel);
+            }
         }
 
         [AuthorizeTablet]

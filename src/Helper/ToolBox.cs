@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.IO;
@@ -47,10 +48,10 @@ public class ToolBox : ConstantQuery.ConstantQuery
 
     #region Tasks
 
-    public static Task<List<T>> RunTask<T>(string Query) 
+    public static Task<List<T>> RunTask<T>(string Query, List<SqlParameter> Parameters = null) 
        => Task.Run(() =>
         {
-            var dtj = ExecQuery(Query);
+            var dtj = ExecQuery(Query, Parameters);
 
             var conversionObj = new List<T>();
             
@@ -92,6 +93,27 @@ public class ToolBox : ConstantQuery.ConstantQuery
     #endregion
 
     #region Helpers
+
+    /// <summary>
+    /// Adds Value as the next parameter (@p0, @p1, ...) and returns its name.
+    /// </summary>
+    public static string AddParameter(object Value, List<SqlParameter> Parameters)
+    {
+        var Name = "@p" + Parameters.Count;
+        Parameters.Add(new SqlParameter(Name, Value));
+        return Name;
+    }
+
+    /// <summary>
+    /// "Column in (@p0, @p1, ...)" with one parameter a value; null for a null or empty list, which
+    /// leaves the column free.
+    /// </summary>
+    public static string InQuery<T>(string Column, IEnumerable<T> Values, List<SqlParameter> Parameters)
+    {
+        if (Values == null || !Values.Any())
+            return null;
+        return Column + " in (" + Join(",", Values.Select(v => AddParameter(v, Parameters))) + ")";
+    }
 
     public static string GetCurrentShamsiDate()
     {

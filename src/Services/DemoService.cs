@@ -49,8 +49,8 @@ namespace ZenneVan.Services
                 sc.DeliveryMethod = SmtpDeliveryMethod.Network;
                 sc.UseDefaultCredentials = false;
                 sc.EnableSsl = true; // runtime encrypt the SMTP communications using SSL
-                sc.Host = "smtp.gmail.com";
-                sc.Port = 587;
+                sc.Host = Startup.SmtpHost;
+                sc.Port = Startup.SmtpPort;
                 sc.Credentials = new NetworkCredential(fromMail, fromCode);
 
                 string subject = "درخواست دمو";

@@ -1,4 +1,4 @@
-using Cyrevel.Utility;
+using ZenneVan.Utilities;
 using ZenneVan.Models.Data;
 using ZenneVan.Models.DTO;
 using ZenneVan.Models.Entities;
@@ -11,11 +11,87 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ZenneVan.Helper;
 
 namespace ZenneVan.Services
 {
     public partial class ReportSupervisorService : IReportSupervisorService
     {
+        public async Task<List<VisitorTargetDTO>> GetVisitorTarget(int VisitorID, VisitorTargetFilter filter, ResultModel<List<VisitorTargetDTO>> resultModel)
+        {
+            string BaseMessage = string.Empty;
+            try
+            {
+                return await Task.Run(() => ReportVisitorTarget(filter));
+            }
+            catch (Exception x)
+            {
+                resultModel.Message = "خطا در بازيابي اطلاعات از سرور" + BaseMessage;
+                throw x;
+            }
+        }
+
+        /// <summary>
+        /// The sales lines of the chosen visitors inside the goal period (Baze) and line.
+        /// </summary>
+        List<ForushDarBazeZamani> GetForushDarBazeZamani(VisitorTargetFilter filter)
+        {
+            var Parameters = new List<SqlParameter>();
+            return ToolBox.RunTask<ForushDarBazeZamani>(@"
+select 
+  vis_rdf
+, shka
+, naka
+, coka
+, mohvah
+, ISNULL(group_rdf,0)         as 'group_rdf'
+, ISNULL(RdfGroupCust,0)      as 'RdfGroupCust'
+, act_date
+, ISNULL(Ntedvah,0)           as 'Ntedvah'
+, ISNULL(Ntedjoz,0)           as 'Ntedjoz'
+, ISNULL(NPricekol_Taf,0)     as 'NPricekol_Taf'
+, ISNULL(Btedvah,0)           as 'Btedvah'
+, ISNULL(Btedjoz,0)           as 'Btedjoz'
+, ISNULL(BPricekol_Taf,0)     as 'BPricekol_Taf'
+, ISNULL(KHtedvah,0)          as 'KHtedvah'
+, ISNULL(KHtedjoz,0)          as 'KHtedjoz'
+, ISNULL(KHPricekol_Taf,0)    as 'KHPricekol_Taf'
+from VW_Forush_DarBazeZamani" + TargetWhere(filter, Parameters), Parameters).Result;
+        }
+
+        /// <summary>
+        /// The customers' returns of the chosen visitors inside the goal period and line; none
+        /// unless the filter asks for returns to be subtracted (AllBargashti).
+        /// </summary>
+        List<AllBargashti> GetAllBargashti(VisitorTargetFilter filter)
+        {
+            if (!filter.AllBargashti)
+                return new List<AllBargashti>();
+
+            var Parameters = new List<SqlParameter>();
+            return ToolBox.RunTask<AllBargashti>(@"
+select 
+  vis_rdf
+, shka
+, naka
+, coka
+, mohvah
+, ISNULL(group_rdf,0)         as 'group_rdf'
+, ISNULL(CustGroupRDF,0)      as 'CustGroupRDF'
+, act_date
+, kol_price_tafif
+, tedvah
+, tedjoz
+, vis_sahm
+from VW_AllBargashti" + TargetWhere(filter, Parameters), Parameters).Result;
+        }
+
+        static string TargetWhere(VisitorTargetFilter filter, List<SqlParameter> Parameters)
+            => ReportWhere(new DateFilter() { FromDate = filter.Baze?.StartDate, ToDate = filter.Baze?.EndDate }, filter.LineID, "act_date", Parameters,
+                ToolBox.InQuery("vis_rdf", filter.VisitorID, Parameters));
+
         /// <summary>
         /// Returns one row per target period from ReportInterval, pairing that period's target with
         /// the sales and returns of its salesperson, narrowed by the filter and by the period's own

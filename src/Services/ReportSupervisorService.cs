@@ -9,7 +9,7 @@ using ZenneVan.Models.Filter;
 
 namespace ZenneVan.Services
 {
-    public class ReportSupervisorService : IReportSupervisorService
+    public partial class ReportSupervisorService : IReportSupervisorService
     {
         /// <summary>
         /// Builds the step-goal report for the visitors in the filter. A goal is not counted twice

@@ -1,4 +1,3 @@
-using ZenneVan.Classes;
 using ZenneVan.Models.DTO;
 using ZenneVan.Helper;
 using System;

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.AspNetCore.Mvc.ApiExplorer;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using ZenneVan.Helper;
 using Microsoft.OpenApi.Models;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -6,7 +7,7 @@ namespace ZenneVan.Helper.ConstantQuery
 {
     public class ConstantQuery : ConnectionSettings
     {
-        protected static DataTable ExecQuery(string Query)
+        protected static DataTable ExecQuery(string Query, List<SqlParameter> Parameters = null)
         {
             DataTable ShowCommand = new DataTable();
             using (SqlConnection con = new SqlConnection())
@@ -18,6 +19,8 @@ namespace ZenneVan.Helper.ConstantQuery
                 commod.Connection = con;
                 commod.CommandText = Query;
                 commod.CommandTimeout = 0;
+                if (Parameters != null)
+                    commod.Parameters.AddRange(Parameters.ToArray());
 
                 SqlDataAdapter da = new SqlDataAdapter(commod);
                 da.Fill(ShowCommand);

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZenneVan.Models.Data;
-using static ZenneVan.Models.DTO.UserSelect;
+using static ZenneVan.Models.UserSelect;
 
 namespace ZenneVan.Models.DTO
 {

@@ -11,7 +11,7 @@ namespace ZenneVan.Models.Data
         public int ChequeMode { get; set; }
         public int ChequeType { get; set; }
         public int ChequePassStatus { get; set; }
-        public int IsSpCustomerIdecial { get; set; }
+        public int CustomerId { get; set; }
         public int CustomerGroupId { get; set; }
         public int UserId { get; set; }
         public int AccountId { get; set; }

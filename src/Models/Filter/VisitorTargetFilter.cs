@@ -21,5 +21,9 @@ namespace ZenneVan.Models.Filter
         /// </summary>
         public List<long> ProductID { get; set; }
         public List<int> ProductGroupID { get; set; }
+        /// <summary>
+        /// The target periods (vis_goals rows) to report on; at least one must be chosen.
+        /// </summary>
+        public List<int> IntervalID { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+namespace ZenneVan.Models.Data
+{
+    /// <summary>
+    /// Customer edit sent by the tablet; no member is read yet.
+    /// </summary>
+    public class EditCustomer
+    {
+    }
+}
