@@ -1,8 +1,10 @@
 using System.IO;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.Options;
 using Xunit;
 using ZenneVan.Helper;
+using ZenneVan.Helper.Authorize;
 using ZenneVan.Models;
 using ZenneVan.Services;
 
@@ -25,6 +27,10 @@ namespace ZenneVan.Tests
             ServiceSettingsService.BasePath = Folder;
             ServiceSettingsService.RunUpdateQuery();
         }
+
+        public const string Secret = "a test secret of thirty-two characters or more";
+
+        public static readonly IUserService Users = new UserService(Options.Create(new AppSettings() { Secret = Secret }));
 
         public static void Run(string Query) => Assert.True(ToolBox.RunTaskExecuteNonQuery(Query, 0, false).Result);
 
