@@ -1,4 +1,7 @@
+using System;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Options;
@@ -33,6 +36,19 @@ namespace ZenneVan.Tests
         public static readonly IUserService Users = new UserService(Options.Create(new AppSettings() { Secret = Secret }));
 
         public static void Run(string Query) => Assert.True(ToolBox.RunTaskExecuteNonQuery(Query, 0, false).Result);
+
+        /// <summary>
+        /// Inserts one row into a stand-in table, with 0 in every column that Values does not name.
+        /// </summary>
+        public static void Insert(string Table, object Values)
+        {
+            var given = Values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(Values), StringComparer.OrdinalIgnoreCase);
+            var columns = ToolBox.RunTask<ToolBox.keyID<string>>("select name as ID from pragma_table_info('" + Table + "')").Result.Select(c => c.ID).ToList();
+            string Literal(string column) => given.TryGetValue(column, out var value)
+                ? value is string text ? "'" + text.Replace("'", "''") + "'" : value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture)
+                : "0";
+            Run("insert into " + Table + " (" + string.Join(", ", columns.Select(c => "[" + c + "]")) + ") values (" + string.Join(", ", columns.Select(Literal)) + ")");
+        }
 
         /// <summary>
         /// The controller with the user set as JwtMiddleware sets it, behind the licence check.
