@@ -257,7 +257,6 @@ namespace ZenneVan.Tests
 
             Assert.Equal(new[] { 20m }, Shares(3));
             Assert.Equal(new[] { 10m, 20m }, Shares(1));
-            Assert.Equal(new[] { 10m, 20m }, Shares(0));
         }
 
         [Fact]

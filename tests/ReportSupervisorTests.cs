@@ -41,13 +41,14 @@ namespace ZenneVan.Tests
         [Fact]
         public void GetVisitorTarget_PairsEachTargetWithTheVisitorsSales()
         {
-            StandIn.Insert("vis_goals", new { rdf = 50, vis_rdf = 1, baze_rdf = 1, PriceTarget = 5000, CountTarget = 10 });
+            StandIn.Insert("vis_goals", new { rdf = 50, vis_rdf = 1, baze_rdf = 1, PriceTarget = 5000, CountTarget = 10, PathID = 5 });
+            StandIn.Insert("masir", new { rdf_masir = 5, name = "North" });
             Sale("1402/01/10", 10, 2, 1000, 900, 4);
             Sale("1402/02/10", 10, 2, 7000, 7000, 9);
 
             var row = Assert.Single(Service.GetVisitorTarget(1, Target(), new ResultModel<List<VisitorTargetDTO>>()).Result);
 
-            Assert.Equal(("Farvardin", "Sara", 5000m, 10m), (row.IntervalName, row.VisitorName, row.PriceTarget, row.CountTarget));
+            Assert.Equal(("Farvardin", "Sara", "North", 5000m, 10m), (row.IntervalName, row.VisitorName, row.PathName, row.PriceTarget, row.CountTarget));
             Assert.Equal((1000m, 900m, 4m), (row.NForsh, row.KHForsh_Forosh, row.KHtedVah_Forosh));
         }
 

@@ -76,12 +76,13 @@ namespace ZenneVan.Services
             => Return(resultModel, async () => new ManagementPreInvoiceListDTO() { ManagementPreInvoiceList = await ReturnView<ManagementPreInvoiceList>("Hamrah.View_PreInvoiceList", mf) });
 
         /// <summary>
-        /// LineID here is the good's list of lines, so the line is matched through sys_kal.
+        /// LineID here is the good's list of lines, so the line is matched through sys_kal; the
+        /// good's id is the Row column.
         /// </summary>
         public Task<ManagementProductListDTO> ReturnProductList(ResultModel<ManagementProductListDTO> resultModel, ManagementFilters mf, int Page)
             => Return(resultModel, async () =>
             {
-                var (Rows, MetadataInfo) = await ReturnPage<ManagementProductList>("View_ProductList", mf, Page, "Row, StockId", "Row in (select shka from sys_kal where sysid = @LineId)");
+                var (Rows, MetadataInfo) = await ReturnPage<ManagementProductList>("View_ProductList", mf, Page, "Row, StockId", "Row in (select shka from sys_kal where sysid = @LineId)", "Row");
                 return new ManagementProductListDTO() { ManagementProductList = Rows, MetadataInfo = MetadataInfo };
             });
 
@@ -204,7 +205,7 @@ from dbo.VWRizAghlamBargashti) as Bargashti", mf, mf?.FactorDate == true ? "Fact
         /// the view's columns). A null or empty list, an empty date and a zero number leave their
         /// column free; a LineID of 1 or less means every line. Every value is a parameter.
         /// </summary>
-        private static string MakeWhere<T>(ManagementFilters mf, List<SqlParameter> Parameters, string DateColumn = "Date")
+        private static string MakeWhere<T>(ManagementFilters mf, List<SqlParameter> Parameters, string DateColumn = "Date", string GoodsColumn = "ProductId")
         {
             mf ??= new ManagementFilters();
             var Columns = typeof(T).GetProperties().ToDictionary(p => p.Name, p => p.PropertyType);
@@ -246,6 +247,8 @@ from dbo.VWRizAghlamBargashti) as Bargashti", mf, mf?.FactorDate == true ? "Fact
             Compare(mf.IsCheque != 0, mf.IsCheque == 1, "=", "HasCheque");
             Compare(mf.IsHavale != 0, mf.IsHavale == 1, "=", "HasRemittance");
             Compare(mf.IsNaghd != 0, mf.IsNaghd == 1, "=", "HasCash");
+            // The stock report's reorder point: true keeps the rows whose point is reached.
+            Compare(mf.ReOPoint, true, "=", "OrderPointReached");
 
             In(mf.VisitorList, "VisitorId");
             In(mf.DriverList, "DriverId");
@@ -255,7 +258,7 @@ from dbo.VWRizAghlamBargashti) as Bargashti", mf, mf?.FactorDate == true ? "Fact
             In(mf.CustomerGroupList, "CustomerGroupId");
             In(mf.CustomerList, "CustomerId");
             In(mf.GoodsGroupList, "ProductGroupId", "GoodsGroupId");
-            In(mf.GoodsList, "ProductId", "GoodsId");
+            In(mf.GoodsList, GoodsColumn, "GoodsId");
             In(mf.ProvinceList, "ProvinceId");
             In(mf.CityList, "CityId");
             In(mf.RegionList, "RegionId");
@@ -269,14 +272,14 @@ from dbo.VWRizAghlamBargashti) as Bargashti", mf, mf?.FactorDate == true ? "Fact
         /// <summary>
         /// One page of a view and its paging data. Page 0 is read as the first page; pages hold
         /// ServiceSettingsService.PageSize rows. LineCondition replaces the LineId column for a
-        /// view that has none.
+        /// view that has none, GoodsColumn the ProductId column.
         /// </summary>
-        private static async Task<(List<T> Rows, Metadata MetadataInfo)> ReturnPage<T>(string View, ManagementFilters mf, int Page, string OrderBy, string LineCondition = null)
+        private static async Task<(List<T> Rows, Metadata MetadataInfo)> ReturnPage<T>(string View, ManagementFilters mf, int Page, string OrderBy, string LineCondition = null, string GoodsColumn = "ProductId")
         {
             // Each query gets its own parameters, as a parameter belongs to one command.
             string Where(List<SqlParameter> Parameters)
             {
-                var where = MakeWhere<T>(mf, Parameters);
+                var where = MakeWhere<T>(mf, Parameters, "Date", GoodsColumn);
                 if (LineCondition == null || !(mf?.LineID > 1))
                     return where;
                 Parameters.Add(new SqlParameter("@LineId", mf.LineID));

@@ -26,7 +26,7 @@ CREATE TABLE IF NOT EXISTS sys_cus (Shmo, SysID);
 CREATE TABLE IF NOT EXISTS CITYS (RDF, ProvinceID);
 CREATE TABLE IF NOT EXISTS Province (ProvinceID);
 CREATE TABLE IF NOT EXISTS regions (rdf_region, rdf_city);
-CREATE TABLE IF NOT EXISTS masir (rdf_masir, rdf_region);
+CREATE TABLE IF NOT EXISTS masir (rdf_masir, rdf_region, name);
 CREATE TABLE IF NOT EXISTS custgroup (group_rdf, group_name);
 
 -- Goods
@@ -70,6 +70,11 @@ CREATE TABLE IF NOT EXISTS VW_Putchk (rdf, mod, putchk_status, shmo, group_rdf, 
 CREATE TABLE IF NOT EXISTS VW_getchk (rdf, mod, chk_satus, back, shahrestan, shmo, group_rdf, UserID, rdf_mamorp, rdf_driver, vis_cust,
     vis_rdf, RDF_masir, getdate, sardate, vagozarande, getchbank, getchkshobe, getchkshhes, shgetchk, getchkdis, getchkmab, state,
     backstate, sysid, [user], DisGetCheck);
+CREATE TABLE IF NOT EXISTS dar (ghno, p, Rdf_, date, shmo, UserID, naghd, tafif, Active);
+CREATE TABLE IF NOT EXISTS sys_users (user_id, user_name);
+CREATE TABLE IF NOT EXISTS getchk (ghno, Rdf_, chk_satus, mod, getchkmab, shgetchk, getchbank, getchkshhes, sardate);
+CREATE TABLE IF NOT EXISTS PosDetails (ghno, p, Rdf_, MabPos, PosBankRdf, ShPeigiri);
+CREATE TABLE IF NOT EXISTS BANK (RDF, BANKNAME, SHHE);
 
 -- Goals of the supervisor reports
 CREATE TABLE IF NOT EXISTS baze (rdf, name, sta, end_);

@@ -15,7 +15,7 @@ namespace ZenneVan.Models.Repositories
     {
         /// <summary>
         /// The chosen target periods (vis_goals rows) with their period dates and the names of
-        /// what each target is set on.
+        /// what each target is set on; no column for the province, city or region names is known.
         /// </summary>
         public List<IntervalDTO> ReportInterval(List<int> IntervalID)
         {
@@ -30,6 +30,7 @@ select
 , cg.group_name                   as 'CusGroupName'
 , kg.group_name                   as 'KaGroupName'
 , inv.naka                        as 'ProductName'
+, masir.name                      as 'PathName'
 , ISNULL(vg.PriceTarget,0)        as 'PriceTarget'
 , ISNULL(vg.CountTarget,0)        as 'CountTarget'
 , vg.vis_rdf                      as 'VisID'
@@ -42,6 +43,7 @@ inner join visitors v on vg.vis_rdf = v.vis_rdf
 left join custgroup cg on vg.CustomerGroupRdf = cg.group_rdf
 left join kagroup kg on vg.KalaGroupRdf = kg.group_rdf
 left join inventory inv on vg.InventoryID = inv.shka
+left join masir on vg.PathID = masir.rdf_masir
 where " + ToolBox.InQuery("vg.rdf", IntervalID, Parameters), Parameters).Result;
         }
 
