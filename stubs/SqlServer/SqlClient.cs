@@ -170,17 +170,20 @@ namespace System.Data.SqlClient
         }
 
         /// <summary>
-        /// DECLARE @v type = (expr) is dropped and each later @v becomes (expr).
+        /// DECLARE @v type = (expr) is dropped and each later @v becomes (expr). An expr that is not
+        /// wrapped in parentheses runs to the end of its line or to a semicolon.
         /// </summary>
         static string InlineDeclares(string sql)
         {
             Match declare;
-            while ((declare = Regex.Match(sql, @"\bDECLARE\s+@(\w+)\s+\w+(\s*\([^)]*\))?\s*=\s*\(", I)).Success)
+            while ((declare = Regex.Match(sql, @"\bDECLARE\s+@(\w+)\s+\w+(\s*\([^)]*\))?\s*=\s*", I)).Success)
             {
-                int start = declare.Index + declare.Length, depth = 1, end = start;
-                for (; depth > 0; end++)
+                int start = declare.Index + declare.Length, depth = 0, end = start;
+                var wrapped = sql[start] == '(';
+                do
                     depth += sql[end] == '(' ? 1 : sql[end] == ')' ? -1 : 0;
-                var expression = sql.Substring(start - 1, end - start + 1);
+                while (++end < sql.Length && (depth > 0 || !wrapped && "\r\n;".IndexOf(sql[end]) < 0));
+                var expression = wrapped ? sql.Substring(start, end - start) : "(" + sql.Substring(start, end - start).TrimEnd() + ")";
                 var rest = sql.Substring(end).TrimStart(';');
                 rest = Regex.Replace(rest, "@" + declare.Groups[1].Value + @"\b", expression.Replace("$", "$$"));
                 sql = sql.Substring(0, declare.Index) + rest;
