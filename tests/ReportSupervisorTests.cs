@@ -82,6 +82,21 @@ namespace ZenneVan.Tests
         }
 
         [Fact]
+        public void GetVisitorTarget_WithNoVisitorChosenCountsTheTargetsVisitor()
+        {
+            StandIn.Insert("vis_goals", new { rdf = 50, vis_rdf = 1, baze_rdf = 1 });
+            Sale("1402/01/10", 10, 2, 1000, 900);
+
+            foreach (var VisitorID in new[] { null, new List<int>() })
+            {
+                var filter = Target();
+                filter.VisitorID = VisitorID;
+                var row = Assert.Single(Service.GetVisitorTarget(1, filter, new ResultModel<List<VisitorTargetDTO>>()).Result);
+                Assert.Equal(1000m, row.NForsh);
+            }
+        }
+
+        [Fact]
         public void GetVisitorTarget_WithNoPeriodChosenFailsWithItsMessage()
         {
             var filter = Target();

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Xml.Linq;
 using Xunit;
 using ZenneVan.Controllers.Tablet;
 using ZenneVan.Helper;
@@ -29,6 +31,19 @@ namespace ZenneVan.Tests
             Assert.Equal(new[] { 1, 2 }, model.Result.VisitorInfo.Select(v => v.VisitorID).OrderBy(v => v));
             Assert.All(model.Result.VisitorInfo, v => Assert.Equal(10, v.VisitorLineID));
             Assert.Equal("--", model.Result.VisitorInfo.Single(v => v.VisitorID == 2).VisitorCellNumber);
+        }
+
+        [Fact]
+        public void AddInformation_AgainReplacesTheStoredSettings()
+        {
+            LocalDataBase.AddXML(1);
+            LocalDataBase.AddInformation(1, new DeviceSetting() { LinesList = "10", MojoodiType = 1, TRHS = 3, ShowAllPrice = "0" });
+            LocalDataBase.AddInformation(1, new DeviceSetting() { LinesList = "20", MojoodiType = 2, TRHS = 5, ShowAllPrice = "0" });
+
+            var doc = XDocument.Load(string.Format("{0}\\\\LocalDB{1}.xml", AppContext.BaseDirectory, 1));
+
+            Assert.Equal(("2", "5"), ((string)doc.Root.Element("WithEhtesabPishFactorOrNot"), (string)doc.Root.Element("SyncDayCount")));
+            Assert.Equal(new[] { "20" }, LocalDataBase.ReturnAccessLines(1));
         }
 
         [Fact]

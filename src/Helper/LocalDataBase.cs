@@ -86,9 +86,7 @@ namespace ZenneVan.Helper
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/RoozMasir", UserID));
             root.InnerText = (Result.RoozMasir == true)?"1":"0";
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/WithEhtesabPishFactorOrNot", UserID));
-            // These two elements are appended to rather than replaced, so calling this twice
-            // without AddXML in between concatenates values, e.g. "1" then "2" gives "12".
-            root.InnerText = root.InnerText + Result.MojoodiType.ToString();
+            root.InnerText = Result.MojoodiType.ToString();
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/ShowAllPrice", UserID));
             root.InnerText = Result.ShowAllPrice.ToString();
 
@@ -98,8 +96,7 @@ namespace ZenneVan.Helper
                 SyncDayCount = int.Parse(Result.TRHS.ToString());
 
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/SyncDayCount", UserID));
-            // Like the element above, the new count is appended to any text already present.
-            root.InnerText = root.InnerText + SyncDayCount.ToString();
+            root.InnerText = SyncDayCount.ToString();
 
 
             doc.Save(string.Format("{0}\\\\LocalDB{1}.xml", System.AppContext.BaseDirectory, UserID));

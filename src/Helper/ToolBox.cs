@@ -268,9 +268,9 @@ public class ToolBox : ConstantQuery.ConstantQuery
                 var myReq = WebRequest.Create(URLString);
                 myReq.Method = "GET";
                 myReq.Timeout = 4000;
-                var myResp = myReq.GetResponse();
+                using var myResp = myReq.GetResponse();
                 var stream = myResp.GetResponseStream();
-                var sr = new System.IO.StreamReader(stream);
+                using var sr = new System.IO.StreamReader(stream);
                 var serverIP = sr.ReadToEnd();
 
                 // If setting 336 differs from the IP reported by the service it is used; otherwise
@@ -334,8 +334,8 @@ else
 	begin
 		select 0
 	end";
-            var res = await RunTask<int>(query);
-            exists = res.FirstOrDefault() == 1;
+            var res = await RunTaskExecuteScalar<int>(query);
+            exists = res == 1;
         }
         catch
         {
@@ -347,8 +347,8 @@ else
             try
             {
                 var query = $"select MustBlock from visitors where vis_rdf = {visitorId}";
-                var res = await RunTask<int>(query);
-                result = res.FirstOrDefault() == 1;
+                var res = await RunTaskExecuteScalar<int>(query);
+                result = res == 1;
             }
             catch
             {

@@ -57,7 +57,7 @@ Ghno)));
 
                 }catch
                 {
-                    Result.CheckInfo = new List<CheckInfo>();
+                    throw;
                 }
                 try {
                     Result.PosInfo.AddRange(await ToolBox.RunTask<PosInfo>(string.Format(
@@ -73,7 +73,7 @@ where d.p = 0 and d.ghno = {0}", Ghno)));
                 }
                 catch
                 {
-                    Result.PosInfo = new List<PosInfo>();
+                    throw;
                 }
 
                 return Result;
@@ -96,6 +96,7 @@ where d.p = 0 and d.ghno = {0}", Ghno)));
                     if(Result.GhnoPishDaryaft>0)
                       return Result;
                 }
+                PishDaryaftGUID ??= Guid.NewGuid().ToString();
                 
                 var str = string.Format(@"
 INSERT [Hamrah].[PishDaryaft](
@@ -202,7 +203,8 @@ VALUES (
 {1})", PishMultiFactor.Shfacfo, PishMultiFactor.Price) + "\n\r");
                 }
                 await ToolBox.RunTaskExecuteNonQuery(str,0,true,nameof(AddPishDaryaft));
-                pishDaryaft.GhnoPishDaryaft = ToolBox.RunTaskExecuteScalar<int>("select isnull((select MAX(GhnoPishDaryaft) from [Hamrah].[PishDaryaft]),0)").Result;
+                var GuidParameters = new List<SqlParameter>();
+                pishDaryaft.GhnoPishDaryaft = ToolBox.RunTask<ToolBox.keyID<int>>("select GhnoPishDaryaft as ID from [Hamrah].[PishDaryaft] where PishDaryaftGUID = " + ToolBox.AddParameter(PishDaryaftGUID, GuidParameters), GuidParameters).Result.First().ID;
                 
 
 

@@ -45,7 +45,7 @@ namespace ZenneVan.Services
                 string fromCode = "<SMTP_PASSWORD>";
 
 
-                SmtpClient sc = new SmtpClient();
+                using SmtpClient sc = new SmtpClient();
                 sc.DeliveryMethod = SmtpDeliveryMethod.Network;
                 sc.UseDefaultCredentials = false;
                 sc.EnableSsl = true; // runtime encrypt the SMTP communications using SSL

@@ -106,9 +106,10 @@ from VW_AllBargashti" + TargetWhere(filter, Parameters), Parameters).Result;
                 throw new Exception(ApiResources.NullVaulue_MSG + "هدف مسیر");
             }
             List<ForushDarBazeZamani> DarBazeZamani = GetForushDarBazeZamani(filter);
-            // Only salespeople in filter.VisitorID that also have sales rows are kept, so a
-            // salesperson with returns but no sales drops out of the report entirely.
-            List<int> VisIDs = DarBazeZamani.Where(a => filter.VisitorID.Contains(a.vis_rdf)).Select(a => a.vis_rdf).ToList();
+            // Only salespeople in filter.VisitorID (all when it names none) that also have sales
+            // rows are kept, so a salesperson with returns but no sales drops out of the report
+            // entirely.
+            List<int> VisIDs = DarBazeZamani.Where(a => filter.VisitorID == null || filter.VisitorID.Count == 0 || filter.VisitorID.Contains(a.vis_rdf)).Select(a => a.vis_rdf).ToList();
             DarBazeZamani = DarBazeZamani.Where(a => VisIDs.Contains(a.vis_rdf)).ToList();
             // Returns with a null vis_rdf are read as 0 here and match only if 0 is among the kept
             // salesperson IDs.

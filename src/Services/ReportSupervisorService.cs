@@ -139,7 +139,7 @@ select
   act_date													as 'ActDate'
 " + (filter.AllBargashti ? ", ISNULL(NPricekol_Taf,0)                                 as 'ForoshNakhales'" : ", ISNULL(KHPricekol_Taf,0)                                as 'ForoshNakhales'") + @"
 , 0                                                       as 'PriceBargashti'
-" + (filter.AllBargashti ? ", (Ntedvah + (ISNULL(Ntedjoz, 0) / mohvah))               as 'TedVahed'" : ", (ISNULL(KHtedvah,0) + (ISNULL(KHtedjoz,0) / mohvah))    as 'TedVahed'") + @"
+" + (filter.AllBargashti ? ", (ISNULL(Ntedvah,0) + (ISNULL(Ntedjoz, 0) / mohvah))     as 'TedVahed'" : ", (ISNULL(KHtedvah,0) + (ISNULL(KHtedjoz,0) / mohvah))    as 'TedVahed'") + @"
 , vis_rdf                                                 as 'VisitorID'
 , RdfGroupCust                                            as 'CustomerGroupRdf'
 , ISNULL(CityRDF,0)                                       as 'CityID'

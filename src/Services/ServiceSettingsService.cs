@@ -119,12 +119,12 @@ namespace ZenneVan.Services
                 // async results.
                 return Task.FromResult(result);
             }
-            catch
+            catch (Exception ex)
             {
-                // On any exception this returns a null Task rather than a faulted one, so a caller
-                // that awaits the result gets a NullReferenceException instead of the original
-                // error. The properties converted before the failure stay changed.
-                return null;
+                // On any exception this returns a faulted Task, so a caller that awaits the result
+                // gets the original error. The properties converted before the failure stay
+                // changed.
+                return Task.FromException<T>(ex);
             }
         }
 
@@ -283,8 +283,7 @@ AS
                              LEFT JOIN ka_act AS k ON k.act_date = d.Date
                                                       AND active = 't'
                                                       AND act_id IN(17, 18, 20, 21, 25, 27)
-                             JOIN sys_kal sk ON k.shka = sk.shka
-                                                AND sk.sysid IN(@LineId)
+                                                      AND k.shka IN(SELECT sk.shka FROM sys_kal sk WHERE sk.sysid IN(@LineId))
                         GROUP BY d.Date
                         ORDER BY d.Date DESC;
              END;
@@ -1303,7 +1302,7 @@ AS
                        Bes, 
                        Bed, 
                        SUM(Bed - Bes) OVER(
-                ORDER BY Date) AS Remain, 
+                ORDER BY Date, Id ROWS UNBOUNDED PRECEDING) AS Remain, 
                        Description, 
                        DocNo, 
                        CustActNumber, 
@@ -1468,12 +1467,12 @@ AS
                    AND CUSTOMERS.active = 't'
                    AND custgroup.AccType = 8
          ), 0);
-         SET @Anbars =
+         SET @Anbars = ISNULL(
          (
              SELECT SUM((i.mojkavah * i.mohvah + i.mojkajoz) * i.inventory_price)
              FROM inventory AS i
              WHERE i.active = 't'
-         );
+         ), 0);
          SET @Darai = ISNULL(
          (
              SELECT SUM(act_zirsarfasls.bed) - SUM(act_zirsarfasls.bes)
@@ -2060,7 +2059,7 @@ AS
                  ), 0);
                  SET @ProfitWorkersSalary = ISNULL(
                  (
-                     SELECT SUM(act58.act_bes - act57.act_bed)
+                     SELECT SUM(act_bes)
                      FROM
                  (
                      SELECT *
@@ -2068,13 +2067,16 @@ AS
                      WHERE act_id = 58
                            AND date BETWEEN @FromDate AND @ToDate
                  ) AS act58
-                 JOIN
+                 ), 0) - ISNULL(
+                 (
+                     SELECT SUM(act_bed)
+                     FROM
                  (
                      SELECT *
                      FROM dbo.cust_act
                      WHERE act_id = 57
                            AND date BETWEEN @FromDate AND @ToDate
-                 ) AS act57 ON act58.date = act57.date
+                 ) AS act57
                  ), 0);
                  SET @ProfitTransfer = ISNULL(
                  (
@@ -2134,7 +2136,7 @@ AS
                  ), 0);
                  SET @ProfitWorkersSalary = ISNULL(
                  (
-                     SELECT SUM(act58.act_bes - act57.act_bed)
+                     SELECT SUM(act_bes)
                      FROM
                  (
                      SELECT *
@@ -2143,14 +2145,17 @@ AS
                            AND sysid IN(@LineId)
                      AND date BETWEEN @FromDate AND @ToDate
                  ) AS act58
-                 JOIN
+                 ), 0) - ISNULL(
+                 (
+                     SELECT SUM(act_bed)
+                     FROM
                  (
                      SELECT *
                      FROM dbo.cust_act
                      WHERE act_id = 57
                            AND sysid IN(@LineId)
                      AND date BETWEEN @FromDate AND @ToDate
-                 ) AS act57 ON act58.date = act57.date
+                 ) AS act57
                  ), 0);
                  SET @ProfitTransfer = ISNULL(
                  (
@@ -2254,25 +2259,27 @@ AS
              BEGIN
                  SELECT @Result =
                  (
-                     SELECT 'فاكتور ' + CAST(MAX(sf.[shfacfo]) AS NVARCHAR(4000)) + ' در تاريخ ' + CAST(MAX(sf.[date]) AS NVARCHAR(4000)) + ' مبلغ ' + CAST(Format(MAX(ssf.[JOZPRICE]), '#,0') AS NVARCHAR(4000)) + ' با درصد تخفيف ' + replace(CAST(MAX(ssf.[PERTAFIF]) AS NVARCHAR(4000)), '.00', '') + ' و با تخفيف پروموشن ' + replace(CAST(MAX(ssf.[PerPromotion]) AS NVARCHAR(4000)), '.000', '')
+                     SELECT TOP 1 'فاكتور ' + CAST(sf.[shfacfo] AS NVARCHAR(4000)) + ' در تاريخ ' + CAST(sf.[date] AS NVARCHAR(4000)) + ' مبلغ ' + CAST(Format(ssf.[JOZPRICE], '#,0') AS NVARCHAR(4000)) + ' با درصد تخفيف ' + replace(CAST(ssf.[PERTAFIF] AS NVARCHAR(4000)), '.00', '') + ' و با تخفيف پروموشن ' + replace(CAST(ssf.[PerPromotion] AS NVARCHAR(4000)), '.000', '')
                      FROM [dbo].[sailfact] AS sf
                           LEFT JOIN [dbo].[subsailfact] AS ssf ON sf.[shfacfo] = ssf.[shfacfo]
                      WHERE sf.[active] = 't'
                            AND sf.[shmo] = @CustomerId
                            AND ssf.[SHKA] = @GoodsId
+                     ORDER BY sf.[date] DESC, sf.[shfacfo] DESC
                  );
              END;
              ELSE
              BEGIN
                  SELECT @Result =
                  (
-                     SELECT 'فاكتور ' + CAST(MAX(sf.[shfacfo]) AS NVARCHAR(4000)) + ' در تاريخ ' + CAST(MAX(sf.[date]) AS NVARCHAR(4000)) + ' مبلغ ' + CAST(Format(MAX(ssf.[JOZPRICE]), '#,0') AS NVARCHAR(4000)) + ' با درصد تخفيف ' + replace(CAST(MAX(ssf.[PERTAFIF]) AS NVARCHAR(4000)), '.00', '') + ' و با تخفيف پروموشن ' + replace(CAST(MAX(ssf.[PerPromotion]) AS NVARCHAR(4000)), '.000', '') AS 'ttt'
+                     SELECT TOP 1 'فاكتور ' + CAST(sf.[shfacfo] AS NVARCHAR(4000)) + ' در تاريخ ' + CAST(sf.[date] AS NVARCHAR(4000)) + ' مبلغ ' + CAST(Format(ssf.[JOZPRICE], '#,0') AS NVARCHAR(4000)) + ' با درصد تخفيف ' + replace(CAST(ssf.[PERTAFIF] AS NVARCHAR(4000)), '.00', '') + ' و با تخفيف پروموشن ' + replace(CAST(ssf.[PerPromotion] AS NVARCHAR(4000)), '.000', '') AS 'ttt'
                      FROM [dbo].[sailfact] AS sf
                           LEFT JOIN [dbo].[subsailfact] AS ssf ON sf.[shfacfo] = ssf.[shfacfo]
                      WHERE sf.[active] = 't'
                            AND sf.sysid = @LineId
                            AND sf.[shmo] = @CustomerId
                            AND ssf.[SHKA] = @GoodsId
+                     ORDER BY sf.[date] DESC, sf.[shfacfo] DESC
                  );
              END;
          RETURN ISNULL(@Result, 'هيچ سابقه خريدي از كالا براي اين مشتري وجود ندارد');
@@ -2979,7 +2986,7 @@ SELECT        dbo.VW_AllBargashti.rdf_anbar
 			, dbo.VW_AllBargashti.[UserID]
 			, dbo.VW_AllBargashti.shka
 			, dbo.VW_AllBargashti.naka
-			,case dbo.VW_AllBargashti.active when 't' then 0 when NULL then 0 when 'f' then dbo.VW_AllBargashti.barbari end as barbari
+			,case ISNULL(dbo.VW_AllBargashti.active, 't') when 't' then 0 when 'f' then dbo.VW_AllBargashti.barbari end as barbari
 			, dbo.VW_AllBargashti.mohvah
 			, dbo.VW_AllBargashti.tedvah
 			, dbo.VW_AllBargashti.tedjoz

@@ -20,7 +20,8 @@ namespace ZenneVan.Services
             try
             {
                 VisitorDTO visitorDTO = new VisitorDTO();
-                var lines = string.Join(",", LocalDataBase.ReturnAccessLines(VisitorID));
+                // With no access lines, "in (null)" matches no line, so the tree comes back empty.
+                var lines = string.Join(",", LocalDataBase.ReturnAccessLines(VisitorID).Where(l => l != "").DefaultIfEmpty("null"));
                 var Qtext = $@"
 WITH vis AS (
     SELECT visitors.*
