@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using ZenneVan.Helper.Authorize;
 using ZenneVan.Services;
-using ZenneVan.Vertioning;
+using ZenneVan.Versioning;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;

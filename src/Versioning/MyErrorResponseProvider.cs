@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Versioning;
 
-namespace ZenneVan.Vertioning
+namespace ZenneVan.Versioning
 {
     /// <summary>
     /// Adds nothing to the default provider, so API versioning errors keep the library's default

@@ -4,7 +4,7 @@ using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 using System.Linq;
 
-namespace ZenneVan.Vertioning
+namespace ZenneVan.Versioning
 {
     public class SwaggerDefaultValues : IOperationFilter
     {

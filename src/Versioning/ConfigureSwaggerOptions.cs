@@ -6,7 +6,7 @@ using ZenneVan.Helper;
 using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 
-namespace ZenneVan.Vertioning
+namespace ZenneVan.Versioning
 {
     /// <summary>
     /// Configures the Swagger generation options.
