@@ -12,6 +12,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ZenneVan.Helper.ConstantQuery;
 using ZenneVan.Models.Entities;
+using ZenneVan.Models.Enums;
 using Newtonsoft.Json;
 using static System.String;
 
@@ -273,15 +274,16 @@ public class ToolBox : ConstantQuery.ConstantQuery
                 using var sr = new System.IO.StreamReader(stream);
                 var serverIP = sr.ReadToEnd();
 
-                // If setting 336 differs from the IP reported by the service it is used; otherwise
-                // 335 is. Any failure, including the 4-second timeout, falls back to 335.
-                IPServerForFTP = os.First(f => f.id == 336).dis != serverIP
-                     ? os.First(f => f.id == 336).dis
-                     : os.First(f => f.id == 335).dis;
+                // If IPAddresStatic differs from the IP reported by the service it is used;
+                // otherwise IPAddresLocal is. Any failure, including the 4-second timeout, falls
+                // back to IPAddresLocal.
+                IPServerForFTP = os.First(f => f.id == (int)Overal_SettingEnum.IPAddresStatic).dis != serverIP
+                     ? os.First(f => f.id == (int)Overal_SettingEnum.IPAddresStatic).dis
+                     : os.First(f => f.id == (int)Overal_SettingEnum.IPAddresLocal).dis;
             }
             catch (Exception ex)
             {
-                IPServerForFTP = os.First(f => f.id == 335).dis;
+                IPServerForFTP = os.First(f => f.id == (int)Overal_SettingEnum.IPAddresLocal).dis;
             }
         }
 
@@ -292,11 +294,11 @@ public class ToolBox : ConstantQuery.ConstantQuery
     {
         try
         {
-            string qh = $"select * from overal_setting where id = {94}";
+            string qh = $"select * from overal_setting where id = {(int)Overal_SettingEnum.CyrevelVersion}";
             var osh = await RunTask<overal_setting>(qh);
-            // Joins dis and value of setting 94 with a dot; a missing row or failed query gives an
-            // empty string.
-            return $"{osh.First(f => f.id == 94).dis}.{osh.First(f => f.id == 94).value}";
+            // Joins dis and value of the CyrevelVersion setting with a dot; a missing row or failed
+            // query gives an empty string.
+            return $"{osh.First(f => f.id == (int)Overal_SettingEnum.CyrevelVersion).dis}.{osh.First(f => f.id == (int)Overal_SettingEnum.CyrevelVersion).value}";
         }
         catch (Exception)
         {
@@ -361,10 +363,10 @@ else
 
     public static string GetPachFTP(List<overal_setting> os)
     {
-        string pach = os.First(f => f.id == 324).dis;
+        string pach = os.First(f => f.id == (int)Overal_SettingEnum.FTPAddresKalaImage).dis;
         // value 1 means the stored dis is appended after the resolved server IP and a colon;
         // otherwise dis is used as the full host part.
-        if (os.First(f => f.id == 324).value == 1) // 1 = ServerIP
+        if (os.First(f => f.id == (int)Overal_SettingEnum.FTPAddresKalaImage).value == 1) // 1 = ServerIP
             return "FTP://" + getIP(os) + ":" + pach; // your FTP Address with Port (be bye default Port = 21);
         else
             return "FTP://" + pach; // your FTP Address without Port;
@@ -393,18 +395,18 @@ else
         try
         {
             string q = $@"select * from overal_setting where id in(
-                    {324},
-                    {325},
-                    {326},
-                    {335},
-                    {336},
-                    {327})";
+                    {(int)Overal_SettingEnum.FTPAddresKalaImage},
+                    {(int)Overal_SettingEnum.UserFTP},
+                    {(int)Overal_SettingEnum.PassFTP},
+                    {(int)Overal_SettingEnum.IPAddresLocal},
+                    {(int)Overal_SettingEnum.IPAddresStatic},
+                    {(int)Overal_SettingEnum.WebAddresKalaImage})";
             var os = await RunTask<overal_setting>(q);
             // str must be valid Base64, otherwise FormatException propagates.
             var bytes = Convert.FromBase64String(str);
             var FTPAddress = GetPachFTP(os) + pach; // your FTP Address with Port (be bye default Port = 21);
-            var FTPUsername = os.First(f => f.id == 325).dis;
-            var FTPPassword = os.First(f => f.id == 326).dis;
+            var FTPUsername = os.First(f => f.id == (int)Overal_SettingEnum.UserFTP).dis;
+            var FTPPassword = os.First(f => f.id == (int)Overal_SettingEnum.PassFTP).dis;
 
             FTPHelper ftp =
                 new FTPHelper(FTPAddress, FTPUsername, FTPPassword); // Your FTP Address, Username and Password;

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Mvc.ApiExplorer;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using ZenneVan.Helper;
+using ZenneVan.Services;
 using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 
@@ -42,9 +43,8 @@ namespace ZenneVan.Versioning
         /// </summary>
         static OpenApiInfo CreateInfoForApiVersion( ApiVersionDescription description)
         {
-            var modul  = string.Empty;
             // Configure is synchronous, so these calls block until the lookups finish.
-            string tayrVersion =  ToolBox.GetCyrevelVersion().Result;
+            string cyrevelVersion =  ToolBox.GetCyrevelVersion().Result;
             string expireDate = ToolBox.GetTabletExpirationDate().Result;
 
             // A blank value shows as "!!!", so a missing expiry date or version stands out in the
@@ -52,17 +52,17 @@ namespace ZenneVan.Versioning
             if (string.IsNullOrWhiteSpace(expireDate)) 
                 expireDate = "!!!";
 
-            if (string.IsNullOrWhiteSpace(tayrVersion))
-                tayrVersion = "!!!";
+            if (string.IsNullOrWhiteSpace(cyrevelVersion))
+                cyrevelVersion = "!!!";
 
             // For example, "2.1" gives "1.9.0 (2.1) Force Windows : 3.9.0".
-            string cyrevelWebVersion = "1.9.0" + $" ({tayrVersion})" + " Force Windows : 3.9.0";
+            string cyrevelWebVersion = ServiceSettingsService.AndroidVersion + $" ({cyrevelVersion})" + " Force Windows : " + ServiceSettingsService.WindowsVersionForce;
 
             // Every version's document gets this same version text and title. Only the deprecation
             // note below differs between versions.
             var info = new OpenApiInfo()
             {
-                Title = $"{modul}Cyrevel Web {cyrevelWebVersion} API's - {expireDate}",
+                Title = $"Cyrevel Web {cyrevelWebVersion} API's - {expireDate}",
                 Version = cyrevelWebVersion,
                 Description = string.Format($"ZenneVan's for integration with UI " + "\r\n\r\n © Copyright {0} . All rights reserved.", DateTime.Now.Year),
             };

@@ -31,7 +31,7 @@ namespace ZenneVan.Helper.Authorize
                 return;
             }
 
-            if (!string.IsNullOrWhiteSpace(CurrentOnlineVersion) && CurrentOnlineVersion != "1.9.0")
+            if (!string.IsNullOrWhiteSpace(CurrentOnlineVersion) && CurrentOnlineVersion != ServiceSettingsService.AndroidVersion)
             {
                 context.Result = new JsonResult(new { Result = (object)null, IsSuccess = false, Exception = new { Code = 426, Message = "ورژن نرم افزار همراهان با سرويس برابر نيست ! سرويس در حال بروزرساني مي باشد" }, Message = "ورژن نرم افزار همراهان با سرويس برابر نيست ! سرويس در حال بروزرساني مي باشد" }) { StatusCode = 426 };
                 return;

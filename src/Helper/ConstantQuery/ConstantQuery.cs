@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using ZenneVan.Models.Enums;
 
 namespace ZenneVan.Helper.ConstantQuery
 {
@@ -94,13 +95,13 @@ namespace ZenneVan.Helper.ConstantQuery
 
         private static string CustomizeQuery(string BaseQuery, int Kind)
         {
-            if (Kind == 1)
+            if (Kind == (int)QueryKindEnum.SetTrrigerForCustomer)
             {
                 BaseQuery = "\r\n;disable TRIGGER [dbo].[set_tasvieh] ON [dbo].[CUSTOMERS] ;\r\n" + BaseQuery;
                 BaseQuery = BaseQuery + "\r\n;Enable TRIGGER [dbo].[set_tasvieh] ON [dbo].[CUSTOMERS] ;\r\n";
             }
 
-            if (Kind == 2)
+            if (Kind == (int)QueryKindEnum.SetTrrigerForKaAct)
             {
                 BaseQuery = "\r\n;disable TRIGGER [dbo].[ka_Ghno_HactID] ON [dbo].[ka_act]  ;\r\n" + BaseQuery;
                 BaseQuery = BaseQuery + "\r\n;Enable TRIGGER [dbo].[ka_Ghno_HactID] ON [dbo].[ka_act]  ;\r\n";
