@@ -169,10 +169,9 @@ public class ToolBox : ConstantQuery.ConstantQuery
     }
 
     /// <summary>
-    /// Despite the name, the input is Unix time in milliseconds, e.g. 1000 is one second after the
-    /// epoch.
+    /// The input is Unix time in milliseconds, e.g. 1000 is one second after the epoch.
     /// </summary>
-    public static DateTime convertSecondToDateTime(long unixTimeMilliseconds)
+    public static DateTime convertMillisecondsToDateTime(long unixTimeMilliseconds)
     {
         DateTime utcDateTime;
 
@@ -215,13 +214,13 @@ public class ToolBox : ConstantQuery.ConstantQuery
             message = "\n\n" + "Exception: " + GetInnerException(ex);
         }
 
-        var erroreseRespone = new ErrorsAction
+        var errorResponse = new ErrorsAction
         {
             code = 500,
             message = message
         };
 
-        return erroreseRespone;
+        return errorResponse;
     }
 
     private static string GetInnerException(Exception ex)
@@ -361,15 +360,15 @@ else
         return result;
     }
 
-    public static string GetPachFTP(List<overal_setting> os)
+    public static string GetPathFTP(List<overal_setting> os)
     {
-        string pach = os.First(f => f.id == (int)Overal_SettingEnum.FTPAddresKalaImage).dis;
+        string path = os.First(f => f.id == (int)Overal_SettingEnum.FTPAddresKalaImage).dis;
         // value 1 means the stored dis is appended after the resolved server IP and a colon;
         // otherwise dis is used as the full host part.
         if (os.First(f => f.id == (int)Overal_SettingEnum.FTPAddresKalaImage).value == 1) // 1 = ServerIP
-            return "FTP://" + getIP(os) + ":" + pach; // your FTP Address with Port (be bye default Port = 21);
+            return "FTP://" + getIP(os) + ":" + path; // your FTP Address with Port (be bye default Port = 21);
         else
-            return "FTP://" + pach; // your FTP Address without Port;
+            return "FTP://" + path; // your FTP Address without Port;
     }
 
     public static bool InsertImageSendByTablet(string folderName, string fileName, string str)
@@ -379,9 +378,9 @@ else
         if (HasDotSegment(folderName) || HasDotSegment(fileName))
             throw new ArgumentException("Invalid folder or file name.");
 
-        string pach = "/SendByTablet/" + folderName;
+        string path = "/SendByTablet/" + folderName;
         // Blocks on the async upload; errors from InsertImage propagate to the caller.
-        return InsertImage(pach, fileName, str).Result;
+        return InsertImage(path, fileName, str).Result;
     }
 
     private static bool HasDotSegment(string path)
@@ -390,7 +389,7 @@ else
         return segments.Any(s => s == "." || s == "..");
     }
 
-    private static async Task<bool> InsertImage(string pach, string fileName, string str)
+    private static async Task<bool> InsertImage(string path, string fileName, string str)
     {
         try
         {
@@ -404,7 +403,7 @@ else
             var os = await RunTask<overal_setting>(q);
             // str must be valid Base64, otherwise FormatException propagates.
             var bytes = Convert.FromBase64String(str);
-            var FTPAddress = GetPachFTP(os) + pach; // your FTP Address with Port (be bye default Port = 21);
+            var FTPAddress = GetPathFTP(os) + path; // your FTP Address with Port (be bye default Port = 21);
             var FTPUsername = os.First(f => f.id == (int)Overal_SettingEnum.UserFTP).dis;
             var FTPPassword = os.First(f => f.id == (int)Overal_SettingEnum.PassFTP).dis;
 

@@ -9,7 +9,8 @@ using System.Threading.Tasks;
 namespace ZenneVan.Services
 {
     /// <summary>
-    /// The <see langword="class"/> for service operations.
+    /// The app versions the service serves, the page size, Persian digit conversion and the update
+    /// that installs the reporting functions and views.
     /// </summary>
     public class ServiceSettingsService
     {
@@ -28,7 +29,7 @@ namespace ZenneVan.Services
         #region UpdateServerDatabaseByTableElements
 
         /// <summary>
-        /// <see langword="private static  readonly System.Collections.Generic.Dictionary"/> of <see langword="char"/>, <see langword="char"/>
+        /// Each Persian digit and the ASCII digit Convert puts in its place.
         /// </summary>
         private static readonly Dictionary<char, char> NumberMapping = new Dictionary<char, char>()
         {

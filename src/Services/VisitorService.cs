@@ -82,7 +82,7 @@ DateTime = read.DateTime,
 DeviceID = read.DeviceID,
 Lat = read.Lat,
 Long = read.Long,
-PersianDate = read.PersianDate+" : " + ToolBox.convertSecondToDateTime(read.DateTime).ToString("HH:mm:ss"),
+PersianDate = read.PersianDate+" : " + ToolBox.convertMillisecondsToDateTime(read.DateTime).ToString("HH:mm:ss"),
 VisitorID = VisitorID
 
                 }).ToList());
@@ -118,7 +118,7 @@ DateTime = read.DateTime,
 DeviceID = read.DeviceID,
 Lat = read.Lat,
 Long = read.Long,
-PersianDate = read.PersianDate+" : " + ToolBox.convertSecondToDateTime(read.DateTime).ToString("HH:mm:ss"),
+PersianDate = read.PersianDate+" : " + ToolBox.convertMillisecondsToDateTime(read.DateTime).ToString("HH:mm:ss"),
 VisitorID = VisitorID
 
                 }).ToList());
@@ -147,9 +147,9 @@ VisitorID = VisitorID
                         a.Add(Points[i]);
                         foreach (var item in PointTemp)
                         {
-                            var distance1 = ToolBox.CalculateDistance(Points[i].Lat, Points[i].Long, item.Lat, item.Long);
+                            var distance = ToolBox.CalculateDistance(Points[i].Lat, Points[i].Long, item.Lat, item.Long);
 
-                            if (distance1 < 30)
+                            if (distance < 30)
                             {
                                 a.Add(item);
                             }

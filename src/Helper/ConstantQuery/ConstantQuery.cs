@@ -16,14 +16,14 @@ namespace ZenneVan.Helper.ConstantQuery
                 con.ConnectionString = ConnectionSettings.ReturnConnectionString();
                 con.Open();
 
-                SqlCommand commod = new SqlCommand();
-                commod.Connection = con;
-                commod.CommandText = Query;
-                commod.CommandTimeout = 0;
+                SqlCommand command = new SqlCommand();
+                command.Connection = con;
+                command.CommandText = Query;
+                command.CommandTimeout = 0;
                 if (Parameters != null)
-                    commod.Parameters.AddRange(Parameters.ToArray());
+                    command.Parameters.AddRange(Parameters.ToArray());
 
-                SqlDataAdapter da = new SqlDataAdapter(commod);
+                SqlDataAdapter da = new SqlDataAdapter(command);
                 da.Fill(ShowCommand);
             }
 
@@ -38,12 +38,12 @@ namespace ZenneVan.Helper.ConstantQuery
                     con.ConnectionString = ConnectionSettings.ReturnConnectionString();
                     con.Open();
 
-                    SqlCommand commod = new SqlCommand();
-                    commod.Connection = con;
-                    commod.CommandText = Query;
-                    commod.CommandTimeout = 0;
+                    SqlCommand command = new SqlCommand();
+                    command.Connection = con;
+                    command.CommandText = Query;
+                    command.CommandTimeout = 0;
 
-                    object obj = commod.ExecuteScalar();
+                    object obj = command.ExecuteScalar();
 
                     return obj;
                 }
@@ -78,12 +78,12 @@ namespace ZenneVan.Helper.ConstantQuery
                     con.ConnectionString = ConnectionSettings.ReturnConnectionString();
                     con.Open();
 
-                    SqlCommand commod = new SqlCommand();
-                    commod.Connection = con;
-                    commod.CommandText = BaseQuery;
-                    commod.CommandTimeout = 0;
+                    SqlCommand command = new SqlCommand();
+                    command.Connection = con;
+                    command.CommandText = BaseQuery;
+                    command.CommandTimeout = 0;
 
-                    commod.ExecuteNonQuery();
+                    command.ExecuteNonQuery();
                     return true;
                 }
                 catch (Exception ex)
