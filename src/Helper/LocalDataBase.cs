@@ -84,7 +84,7 @@ namespace ZenneVan.Helper
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/ActsLimit", UserID));
             root.InnerText = Result.ActsLimit.ToString();
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/RoozMasir", UserID));
-            root.InnerText = (Result.RoozMasir == true)?"1":"0";
+            root.InnerText = Result.RoozMasir ? "1" : "0";
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/WithEhtesabPishFactorOrNot", UserID));
             root.InnerText = Result.MojoodiType.ToString();
             root = doc.SelectSingleNode(string.Format("/LocalDB{0}/ShowAllPrice", UserID));
@@ -162,7 +162,7 @@ namespace ZenneVan.Helper
             XmlNode root = doc.SelectSingleNode(string.Format("/LocalDB{0}/ActsLimit", UserID));
             // Returns only the text before the first dash; Split always yields at least one item,
             // so FirstOrDefault is never null here.
-            return root.InnerText.Split('-').ToList().FirstOrDefault().ToString();
+            return root.InnerText.Split('-').FirstOrDefault();
         }
 
         public static bool ReturnRoozMasir(int UserID)
@@ -170,7 +170,7 @@ namespace ZenneVan.Helper
             XmlDocument doc = GetDoc(UserID);
             XmlNode root = doc.SelectSingleNode(string.Format("/LocalDB{0}/RoozMasir", UserID));
             // Only the exact text "1" counts as true, matching what AddInformation writes.
-            return (root.InnerText.ToString() == "1") ? true : false;
+            return root.InnerText == "1";
         }
     }
 }

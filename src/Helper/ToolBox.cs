@@ -40,10 +40,7 @@ public class ToolBox : ConstantQuery.ConstantQuery
     /// </summary>
     public static List<T> Builder<T>(DataTable DataTable)
     {
-        var serialized = JsonConvert.SerializeObject(DataTable, Formatting.Indented); //Serialize the data table
-        var myobj = JsonConvert.DeserializeObject<List<T>>(serialized); //Deserialize into List<object>
-
-        return myobj;
+        return JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(DataTable, Formatting.Indented));
     }
     #endregion
 

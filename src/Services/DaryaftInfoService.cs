@@ -19,9 +19,7 @@ namespace ZenneVan.Services
         public async Task<DaryaftDTO> ReturnDaryaftInformations(int Ghno,ResultModel<DaryaftDTO> resultModel)
         {
             try {
-                DaryaftDTO Result = new DaryaftDTO();
-
-                Result = (ToolBox.RunTask<DaryaftDTO>(string.Format(@"select
+                DaryaftDTO Result = (ToolBox.RunTask<DaryaftDTO>(string.Format(@"select
 c.MONAME as 'CustomerName'
 ,d.ghno as 'ghno'
 ,d.date as 'Date'
@@ -37,8 +35,7 @@ where d.Active = 1 and d.ghno = {0} and d.p = 0"
                 Result.CheckInfo = new List<CheckInfo>();
                 Result.PosInfo = new List<PosInfo>();
 
-                try {
-                    Result.CheckInfo.AddRange(await ToolBox.RunTask<CheckInfo>(string.Format(@"declare @rdf_ int = isnull((select MAX(g.Rdf_) from getchk g where g.ghno = {0} and g.chk_satus <> 8 and g.mod <> 8),1)
+                Result.CheckInfo.AddRange(await ToolBox.RunTask<CheckInfo>(string.Format(@"declare @rdf_ int = isnull((select MAX(g.Rdf_) from getchk g where g.ghno = {0} and g.chk_satus <> 8 and g.mod <> 8),1)
 select
 g.getchkmab as '{1}'
 ,g.shgetchk as '{2}'
@@ -55,12 +52,7 @@ nameof(CheckInfo.CheckBankShhe),
 nameof(CheckInfo.SarDate),
 Ghno))); 
 
-                }catch
-                {
-                    throw;
-                }
-                try {
-                    Result.PosInfo.AddRange(await ToolBox.RunTask<PosInfo>(string.Format(
+                Result.PosInfo.AddRange(await ToolBox.RunTask<PosInfo>(string.Format(
 @"select 
 p.MabPos as 'PosPrice'
 ,b.BANKNAME as 'PosBankName'
@@ -70,11 +62,6 @@ from PosDetails p
 inner join dar d on p.p = d.p and p.ghno = d.ghno and d.Rdf_ = p.Rdf_
 inner join BANK b on p.PosBankRdf = b.RDF
 where d.p = 0 and d.ghno = {0}", Ghno)));
-                }
-                catch
-                {
-                    throw;
-                }
 
                 return Result;
             }

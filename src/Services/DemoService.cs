@@ -21,7 +21,6 @@ namespace ZenneVan.Services
                 var data = ToolBox.RunTask<Programversions>("select ProgramVersionID ,[VersionName]" +
                                                             "from Programversions").Result;
 
-                resultData.ProgramVersionInfo = new List<Programversions>();
                 resultData.ProgramVersionInfo = data.Select(read => new Programversions
                 {
                     ProgramVersionID = read.ProgramVersionID,

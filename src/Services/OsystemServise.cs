@@ -54,8 +54,7 @@ where rdf_system in (select ID from splitstring((select REPLACE(LinesList, '-', 
             string sqlQuery = $"select name_System as 'LineName' from osystems where rdf_system = {lineID}";
             try
             {
-                string lineName = ToolBox.RunTaskExecuteScalar<string>(sqlQuery).Result;
-                return lineName;
+                return ToolBox.RunTaskExecuteScalar<string>(sqlQuery).Result;
 
             }
             catch (Exception)

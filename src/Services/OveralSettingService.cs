@@ -15,8 +15,7 @@ namespace ZenneVan.Services
             {
                 // First throws when no row matches; the catch below then sets the message and
                 // rethrows.
-                overal_setting model = (await ToolBox.RunTask<overal_setting>(sqlQuery)).First();
-                return model;
+                return (await ToolBox.RunTask<overal_setting>(sqlQuery)).First();
             }
             catch (Exception ex)
             {

@@ -22,7 +22,7 @@ namespace ZenneVan.Services
         {
             //گروه‌بندی اطلاعات
 
-            var listForushDarBazeZamani = Forushdarbazezamani
+            return Forushdarbazezamani
                 .GroupBy(read => new { read.shka })
                 .Select(g => new ForushDarBazeZamani
                 {
@@ -32,15 +32,12 @@ namespace ZenneVan.Services
                     BPricekol_Taf_mosh = g.Sum(i => i.kol_price_tafif).GetValueOrDefault(),
                     Btedjoz_mosh = g.Sum(a => a.tedjoz.GetValueOrDefault()),
                     Btedvah_mosh = g.Sum(a => a.tedvah.GetValueOrDefault()),
-                    BVisSahm_mosh = Convert.ToDecimal(g.Sum(i => i.vis_sahm.GetValueOrDefault())),
+                    BVisSahm_mosh = g.Sum(i => i.vis_sahm.GetValueOrDefault()),
                     mohvah = g.FirstOrDefault().mohvah,
                     GroupKalaRdf = g.FirstOrDefault().group_rdf
 
                 })
                 .Distinct().ToList();
-
-            return listForushDarBazeZamani;
-
         }
 
         /// <summary>

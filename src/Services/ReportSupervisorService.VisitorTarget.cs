@@ -177,8 +177,7 @@ from VW_AllBargashti" + TargetWhere(filter, Parameters), Parameters).Result;
                 // Sales and returns are each brought into the ForushDarBazeZamani shape, joined,
                 // then passed again with 0 so the combined rows are merged before totalling.
                 List<ForushDarBazeZamani> StartReport = ReturnList(ForushDarBazeZamanis);
-                List<ForushDarBazeZamani> StartReport1 = ReturnList(Barghashties);
-                StartReport.AddRange(StartReport1);
+                StartReport.AddRange(ReturnList(Barghashties));
                 StartReport = ReturnList(StartReport, 0);
                 // Sums over an empty list give 0, so a period with no matching rows still yields a
                 // row with zero totals. The two .Value calls throw if their nullable sum is null.

@@ -136,7 +136,7 @@ VisitorID = VisitorID
             System.Collections.Generic.List<VisitorLocations> _resultPoint = new System.Collections.Generic.List<VisitorLocations>();
             try
             {
-                if (_points.Count() > 0)
+                if (_points.Count > 0)
                 {
                     var Points = _points.ToList();
                     var PointTemp = _points.ToList();

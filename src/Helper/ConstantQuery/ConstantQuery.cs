@@ -43,9 +43,7 @@ namespace ZenneVan.Helper.ConstantQuery
                     command.CommandText = Query;
                     command.CommandTimeout = 0;
 
-                    object obj = command.ExecuteScalar();
-
-                    return obj;
+                    return command.ExecuteScalar();
                 }
                 catch (Exception)
                 {
